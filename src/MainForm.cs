@@ -40,7 +40,7 @@ namespace UniversalLauncher
                     // Runs on the UI thread before the form is shown, blocking until the status
                     // request returns; a failed request, bad JSON or a null result lands in the
                     // catch and leaves the dot red.
-                    HttpResponseMessage response = client.GetAsync("https://launcher-status.example/api/launcher/test").GetAwaiter().GetResult();
+                    HttpResponseMessage response = client.GetAsync(Properties.Settings.Default.StatusUrl).GetAwaiter().GetResult();
 
                     string json = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
                     // Property names here must match the JSON keys exactly, because the default
@@ -247,18 +247,20 @@ namespace UniversalLauncher
             _progress = new Progress<ProgressInfo>(OnProgressChanged);
 
             // Передаем Progress в UpdateService
-            _updateService = new UpdateService(_progress, "203.0.113.10", 1337);
+            _updateService = new UpdateService(_progress, Properties.Settings.Default.ServerIp, 1337);
             
             // Подписываемся на события
             _updateService.OnStatusChanged += UpdateService_OnStatusChanged;
             // Subscribed before StartUpdateService runs so that no early events are missed.
             _updateService.OnError += UpdateService_OnError;
             _updateService.OnUpdateCompleted += UpdateService_OnUpdateCompleted;
+            _updateService.OnTotalFilesChanged += SetTotalFiles;
+            _updateService.OnCurrentFileIndexChanged += SetCurrentFileIndex;
 
             // Запускаем процесс обновления
             await _updateService.StartUpdateService();
         }
-        private async Task<string> GetFileHashAsync(string filePath)
+        internal static async Task<string> GetFileHashAsync(string filePath)
         {
             // Используем MD5 для быстрого сравнения
             using (var md5 = System.Security.Cryptography.MD5.Create())
@@ -366,7 +368,7 @@ namespace UniversalLauncher
         private void playButton_Click(object sender, EventArgs e)
         {
             string auth_ip = "";
-            string ipAddress = "203.0.113.10";
+            string ipAddress = Properties.Settings.Default.ServerIp;
             string exePath = "";
             string language = Properties.Settings.Default.Language;
 
@@ -414,7 +416,7 @@ namespace UniversalLauncher
             }
         }
 
-        private async Task<bool> VerifyFileIntegrityAsync(string filePath, string expectedHash)
+        internal static async Task<bool> VerifyFileIntegrityAsync(string filePath, string expectedHash)
         {
             using (var sha256 = System.Security.Cryptography.SHA256.Create())
             using (var stream = File.OpenRead(filePath))
