@@ -33,39 +33,42 @@ namespace UniversalLauncher
 
             LoadSavedLanguage();
 
-            try
+            Load += async (sender, e) =>
             {
-                using (HttpClient client = new HttpClient())
+                try
                 {
-                    // Runs on the UI thread before the form is shown, blocking until the status
-                    // request returns; a failed request, bad JSON or a null result lands in the
-                    // catch and leaves the dot red.
-                    HttpResponseMessage response = client.GetAsync(Properties.Settings.Default.StatusUrl).GetAwaiter().GetResult();
-
-                    string json = response.Content.ReadAsStringAsync().GetAwaiter().GetResult();
-                    // Property names here must match the JSON keys exactly, because the default
-                    // serializer options are case-sensitive.
-                    ServerStatus status = JsonSerializer.Deserialize<ServerStatus>(json);
-                    // Only isOnline decides the colour; when it is false the player count and
-                    // status labels keep their designer text.
-                    if (status.isOnline == true)
+                    using (HttpClient client = new HttpClient())
                     {
-                        OnlineLabel.ForeColor = Color.Green;
-                        onlinePlayersCount.Text = status.onlinePlayers.ToString();
-                        labelServerStatus.Text = status.serverStatus.ToString();
+                        // Awaited once the form loads, so the window shows without waiting for the
+                        // answer; a failed request, bad JSON or a null result lands in the catch and
+                        // leaves the dot red.
+                        HttpResponseMessage response = await client.GetAsync(Properties.Settings.Default.StatusUrl);
 
-                    }
-                    else
-                    {
-                        OnlineLabel.ForeColor = Color.Red;
+                        string json = await response.Content.ReadAsStringAsync();
+                        // Property names here must match the JSON keys exactly, because the default
+                        // serializer options are case-sensitive.
+                        ServerStatus status = JsonSerializer.Deserialize<ServerStatus>(json);
+                        // Only isOnline decides the colour; when it is false the player count and
+                        // status labels keep their designer text.
+                        if (status.isOnline == true)
+                        {
+                            OnlineLabel.ForeColor = Color.Green;
+                            onlinePlayersCount.Text = status.onlinePlayers.ToString();
+                            labelServerStatus.Text = status.serverStatus.ToString();
 
+                        }
+                        else
+                        {
+                            OnlineLabel.ForeColor = Color.Red;
+
+                        }
                     }
                 }
-            }
-            catch (Exception)
-            {
-                OnlineLabel.ForeColor = Color.Red;
-            }
+                catch (Exception)
+                {
+                    OnlineLabel.ForeColor = Color.Red;
+                }
+            };
         }
         public class ServerStatus
         {
@@ -160,9 +163,8 @@ namespace UniversalLauncher
                 Thread.Sleep(100);  
                 this.BeginInvoke(new Action(() => {
                     labelDownload.Text = "Complete";                    
+                    playButton.IsReady = true;
                 }));
-                // On this branch IsReady is set from the calling thread, not through BeginInvoke.
-                playButton.IsReady = true;
             }
             else
             {
@@ -392,7 +394,7 @@ namespace UniversalLauncher
                     // Используем другой EXE файл для арабского языка
                     exePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SFrame_AR.exe");
                     // For any other language exePath stays empty, so Process.Start throws and the
-                    // error is only written to the console.
+                    // error is shown in a message box.
                     break;
             }
 
@@ -412,7 +414,7 @@ namespace UniversalLauncher
             }
             catch (Exception ex)
             {
-                Console.WriteLine("Error: " + ex.Message);
+                MessageBox.Show("Error: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -1,7 +1,11 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using UniversalLauncher.Properties;
 using Xunit;
@@ -28,10 +32,24 @@ namespace UniversalLauncher.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        // Showing the form also starts its update, which ServerIp points at this machine.
         private static MainForm StartForm(int statusPort)
         {
             Settings.Default["StatusUrl"] = $"http://127.0.0.1:{statusPort}/api/launcher/test";
+            Settings.Default["ServerIp"] = "127.0.0.1";
             return new MainForm();
+        }
+
+        // Shows the form and runs its messages until done() holds or ten seconds pass.
+        private static void ShowUntil(Form form, Func<bool> done)
+        {
+            form.Show();
+            Stopwatch waited = Stopwatch.StartNew();
+            while (!done() && waited.ElapsedMilliseconds < 10000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
         }
 
         [Fact]
@@ -41,9 +59,7 @@ namespace UniversalLauncher.Tests
             Settings.Default.Reset();
             using (MainForm form = StartForm(FreePort()))
             {
-                // PerformClick needs a visible button; showing the form also starts its update,
-                // which ServerIp points at this machine.
-                Settings.Default["ServerIp"] = "127.0.0.1";
+                // PerformClick needs a visible button.
                 form.Show();
                 Button play = Find<Button>(form, "playButton");
 
@@ -78,6 +94,7 @@ namespace UniversalLauncher.Tests
             {
                 using (MainForm form = StartForm(port))
                 {
+                    ShowUntil(form, () => Find<Label>(form, "OnlineLabel").ForeColor == Color.Green);
                     Assert.Equal(Color.Green, Find<Label>(form, "OnlineLabel").ForeColor);
                     Assert.Equal("42", Find<Label>(form, "onlinePlayersCount").Text);
                     Assert.Equal("Stand-in online", Find<Label>(form, "labelServerStatus").Text);
@@ -90,12 +107,30 @@ namespace UniversalLauncher.Tests
         }
 
         [Fact]
-        public void Status_WithNothingListening_ShowsRedDotAndKeepsTheLabels()
+        public void Status_FromASlowServerThatFails_ShowsTheFormAtOnceThenRedDotAndKeepsTheLabels()
         {
-            using (MainForm form = StartForm(FreePort()))
+            // Takes the status request and closes the connection unanswered two seconds later.
+            TcpListener slow = new TcpListener(IPAddress.Loopback, 0);
+            slow.Start();
+            Task closed = slow.AcceptTcpClientAsync().ContinueWith(accepted => { Thread.Sleep(2000); accepted.Result.Close(); });
+            try
             {
-                Assert.Equal(Color.Red, Find<Label>(form, "OnlineLabel").ForeColor);
-                Assert.Equal("100", Find<Label>(form, "onlinePlayersCount").Text);
+                Stopwatch shown = Stopwatch.StartNew();
+                using (MainForm form = StartForm(((IPEndPoint)slow.LocalEndpoint).Port))
+                {
+                    form.Show();
+                    Assert.True(shown.ElapsedMilliseconds < 1000, $"shown after {shown.ElapsedMilliseconds} ms");
+
+                    ShowUntil(form, () => closed.IsCompleted);
+                    Thread.Sleep(200);
+                    Application.DoEvents();
+                    Assert.Equal(Color.Red, Find<Label>(form, "OnlineLabel").ForeColor);
+                    Assert.Equal("100", Find<Label>(form, "onlinePlayersCount").Text);
+                }
+            }
+            finally
+            {
+                slow.Stop();
             }
         }
     }
