@@ -193,7 +193,7 @@ namespace UniversalLauncher
             this.playButton.TabIndex = 0;
             this.playButton.Text = "PLAY";
             this.playButton.UseVisualStyleBackColor = false;
-            this.playButton.Zak = 15;
+            this.playButton.FillRadius = 15;
             this.playButton.Click += new System.EventHandler(this.playButton_Click);
             // 
             // roundedPanel2
