@@ -369,7 +369,7 @@ namespace UniversalLauncher
 
         private void playButton_Click(object sender, EventArgs e)
         {
-            string auth_ip = "";
+            string arguments = "";
             string ipAddress = Properties.Settings.Default.ServerIp;
             string exePath = "";
             string language = Properties.Settings.Default.Language;
@@ -380,17 +380,17 @@ namespace UniversalLauncher
                 // The three argument strings differ only in /locale and /country, and Arabic also
                 // starts a different executable.
                 case "en":
-                    auth_ip = "/auth_ip:" + ipAddress + " /auth_port:4500 /help_url_w:611 /help_url_h:625 /locale:windows-1252 /country:US /cash /commercial_shop /layout_dir:6 /layout_auto:0 /cash_url_w:800 /cash_url_h:631 /winfps /skip_intro";
+                    arguments = "/auth_ip:" + ipAddress + " /auth_port:4500 /help_url_w:611 /help_url_h:625 /locale:windows-1252 /country:US /cash /commercial_shop /layout_dir:6 /layout_auto:0 /cash_url_w:800 /cash_url_h:631 /winfps /skip_intro";
                     exePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SFrame.exe");
                     break;
 
                 case "ru":
-                    auth_ip = "/auth_ip:" + ipAddress + " /auth_port:4500 /help_url_w:611 /help_url_h:625 /locale:windows-1251 /country:CN /cash /commercial_shop /layout_dir:6 /layout_auto:0 /cash_url_w:800 /cash_url_h:631 /winfps /skip_intro";
+                    arguments = "/auth_ip:" + ipAddress + " /auth_port:4500 /help_url_w:611 /help_url_h:625 /locale:windows-1251 /country:CN /cash /commercial_shop /layout_dir:6 /layout_auto:0 /cash_url_w:800 /cash_url_h:631 /winfps /skip_intro";
                     exePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SFrame.exe");
                     break;
 
                 case "ar":
-                    auth_ip = "/auth_ip:" + ipAddress + " /auth_port:4500 /help_url_w:611 /help_url_h:625 /locale:windows-1256 /country:ME /cash /commercial_shop /layout_dir:6 /layout_auto:0 /cash_url_w:800 /cash_url_h:631 /winfps /skip_intro";
+                    arguments = "/auth_ip:" + ipAddress + " /auth_port:4500 /help_url_w:611 /help_url_h:625 /locale:windows-1256 /country:ME /cash /commercial_shop /layout_dir:6 /layout_auto:0 /cash_url_w:800 /cash_url_h:631 /winfps /skip_intro";
                     // Используем другой EXE файл для арабского языка
                     exePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SFrame_AR.exe");
                     // For any other language exePath stays empty, so Process.Start throws and the
@@ -402,7 +402,7 @@ namespace UniversalLauncher
             ProcessStartInfo psi = new ProcessStartInfo
             {
                 FileName = exePath,
-                Arguments = auth_ip,
+                Arguments = arguments,
                 Verb = "runas" 
             };
 
